@@ -678,8 +678,8 @@ public class inappurchase : MonoBehaviour {
         maincanvas.enabled = true;
         }
     /// <summary>
-    /// Runs for skipped or failed ads. It writes 0 to the shown vehicle's key and shows the play
-    /// button, then returns to the main canvas.
+    /// Runs for skipped or failed ads. It writes 0 to the shown vehicle's key and shows the buy
+    /// button, not play, then returns to the main canvas.
     /// </summary>
     public void ifVideoNotWatched()
     {
@@ -694,8 +694,8 @@ public class inappurchase : MonoBehaviour {
             scorecount = PlayerPrefs.GetInt("Totalscore");
             score.text = scorecount.ToString();
 
-            buy.gameObject.SetActive(false);
-            play.gameObject.SetActive(true);
+            buy.gameObject.SetActive(true);
+            play.gameObject.SetActive(false);
         }
         if (count == 2)
         {
@@ -706,8 +706,8 @@ public class inappurchase : MonoBehaviour {
             score.text = scorecount.ToString();
 
 
-            buy.gameObject.SetActive(false);
-            play.gameObject.SetActive(true);
+            buy.gameObject.SetActive(true);
+            play.gameObject.SetActive(false);
         }
         if (count == 3)
         {
@@ -718,8 +718,8 @@ public class inappurchase : MonoBehaviour {
             score.text = scorecount.ToString();
 
 
-            buy.gameObject.SetActive(false);
-            play.gameObject.SetActive(true);
+            buy.gameObject.SetActive(true);
+            play.gameObject.SetActive(false);
         }
         if (count == 4)
         {
@@ -730,8 +730,8 @@ public class inappurchase : MonoBehaviour {
             score.text = scorecount.ToString();
 
 
-            buy.gameObject.SetActive(false);
-            play.gameObject.SetActive(true);
+            buy.gameObject.SetActive(true);
+            play.gameObject.SetActive(false);
         }
         if (count == 5)
         {
@@ -742,8 +742,8 @@ public class inappurchase : MonoBehaviour {
             score.text = scorecount.ToString();
 
 
-            buy.gameObject.SetActive(false);
-            play.gameObject.SetActive(true);
+            buy.gameObject.SetActive(true);
+            play.gameObject.SetActive(false);
         }
         if (count == 6)
         {
@@ -754,8 +754,8 @@ public class inappurchase : MonoBehaviour {
             score.text = scorecount.ToString();
 
 
-            buy.gameObject.SetActive(false);
-            play.gameObject.SetActive(true);
+            buy.gameObject.SetActive(true);
+            play.gameObject.SetActive(false);
         }
         if (count == 7)
         {
@@ -766,8 +766,8 @@ public class inappurchase : MonoBehaviour {
             scorecount = PlayerPrefs.GetInt("Totalscore");
             score.text = scorecount.ToString();
 
-            buy.gameObject.SetActive(false);
-            play.gameObject.SetActive(true);
+            buy.gameObject.SetActive(true);
+            play.gameObject.SetActive(false);
         }
 
         notEnoughscr.enabled = false;

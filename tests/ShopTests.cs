@@ -118,6 +118,17 @@ public class ShopTests
     }
 
     [Fact]
+    public void AnAdNotFinishedLeavesTheVehicleLocked()
+    {
+        ShopScene scene = Open(0);
+        scene.Handle("next");
+        scene.Handle("buy");
+
+        Assert.Equal("vehicle 1 | score 0 | price 15,000 | buttons: next back buy", scene.Handle("video"));
+        Assert.Equal(0, PlayerPrefs.GetInt("car1"));
+    }
+
+    [Fact]
     public void PlayLoadsTheLevelWithTheShownVehicleAndEscapeTheMainMenu()
     {
         PlayerPrefs.SetInt("car3", 1);
