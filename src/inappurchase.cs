@@ -12,8 +12,8 @@ using UnityEngine.UI;
 public class inappurchase : MonoBehaviour {
 
     /// <summary>
-    /// Static, so it outlives this component. Start resets it to 0. It mirrors p, rising and
-    /// falling with it in nextteam and backteam, and every price and ownership branch reads it.
+    /// Static, so it outlives this component. Start resets it to 0. It mirrors current, rising
+    /// and falling with it in nextteam and backteam, and every price and ownership branch reads it.
     /// </summary>
     public static int count=0;
     /// <summary>
@@ -45,9 +45,10 @@ public class inappurchase : MonoBehaviour {
     private int scorecount;
 
     /// <summary>
-    /// p is the shown vehicle index. q is the index just left, which gets hidden after each step.
+    /// current is the shown vehicle index. previous is the index just left, which gets hidden
+    /// after each step.
     /// </summary>
-    int p,q;
+    int current,previous;
 
     // Use this for initialization
     void Start () {
@@ -139,12 +140,12 @@ public class inappurchase : MonoBehaviour {
     public void nextteam()
     {
         Play_ButtonClickSound();
-        // p only increases while it is below 7, so the last vehicle index reached is 7.
-        if (p < 7 || p==0) { 
-        p++;
-        // q records the previous index so that line 223 can hide that vehicle after the new one is
-        // shown.
-        q = p-1;
+        // current only increases while it is below 7, so the last vehicle index reached is 7.
+        if (current < 7 || current==0) { 
+        current++;
+        // previous records the index just left, so that the end of this step can hide that vehicle
+        // after the new one is shown.
+        previous = current-1;
             count++;
             if(count==1 && purchasedcar1 == 0)
             {
@@ -256,22 +257,22 @@ public class inappurchase : MonoBehaviour {
 
             // The new vehicle is shown before the old one is hidden. On a step from 0 to 1,
             // bikes[1] appears and bikes[0] goes away.
-            bikes[p].SetActive(true);
-            bikes[q].SetActive(false);
+            bikes[current].SetActive(true);
+            bikes[previous].SetActive(false);
     }
     }
     /// <summary>
-    /// Steps back one vehicle. It stops at p == 0, where count == 0 shows the free vehicle with
-    /// play enabled.
+    /// Steps back one vehicle. It stops at current == 0, where count == 0 shows the free vehicle
+    /// with play enabled.
     /// </summary>
     public void backteam()
     {
 
         Play_ButtonClickSound();
-        if (p > 0) { 
-        p--;
-        // Going back, the vehicle just left is at p + 1.
-        q = p + 1;
+        if (current > 0) { 
+        current--;
+        // Going back, the vehicle just left is at current + 1.
+        previous = current + 1;
             count--;
             if (count == 0)
             {
@@ -389,8 +390,8 @@ public class inappurchase : MonoBehaviour {
                 play.gameObject.SetActive(true);
             }
 
-            bikes[p].SetActive(true);
-            bikes[q].SetActive(false);
+            bikes[current].SetActive(true);
+            bikes[previous].SetActive(false);
 
         }
     }
