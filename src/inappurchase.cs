@@ -783,7 +783,7 @@ public class inappurchase : MonoBehaviour {
     }
    
     /// <summary>
-    /// If the zone is not ready, nothing is shown and AdCallbackhanler never runs, so the screen
+    /// If the zone is not ready, nothing is shown and AdCallbackHandler never runs, so the screen
     /// stays as it is.
     /// </summary>
     public void ShowAd(string zone="rewardedVideoZone")
@@ -791,14 +791,14 @@ public class inappurchase : MonoBehaviour {
         ShowOptions options = new ShowOptions();
         // The result of the ad arrives through this callback. Only the Finished result leads to
         // the unlock.
-        options.resultCallback = AdCallbackhanler;
+        options.resultCallback = AdCallbackHandler;
 
         if (Advertisement.isReady(zone))
             Advertisement.Show(zone, options);
     }
 
    
-    void AdCallbackhanler(ShowResult result)
+    void AdCallbackHandler(ShowResult result)
     {
         // Any result not listed here, such as a future enum value, does nothing.
         switch(result)
